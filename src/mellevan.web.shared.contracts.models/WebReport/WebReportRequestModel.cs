@@ -1,0 +1,14 @@
+using System.Runtime.Serialization;
+
+namespace mellevan.web.shared.contracts.models.WebReport
+{
+    [DataContract]
+    public class WebReportRequestModel
+    {
+        [DataMember( Order = 1)]	
+        public bool Enabled { get; set; } = true;
+
+        [DataMember( Order = 2)]	
+        public bool UseForJobCompletion { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace mellevan.web.shared.contracts.models.Settings
+{
+    [DataContract]
+    public class ServerApplicationSettingsRequestModel
+    {
+    }
+}
