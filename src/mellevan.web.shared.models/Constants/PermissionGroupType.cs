@@ -1,0 +1,13 @@
+namespace mellevan.web.shared.constants
+{
+	public enum PermissionGroupType
+	{
+		Job,
+		Asset,
+		CrmContact,
+		System,
+		FollowUpAction,
+		IoT,
+		Audit
+	}
+}

@@ -1,0 +1,8 @@
+namespace mellevan.web.shared.enumerations
+{
+    public enum ApplicationArea
+    {
+        User,
+        Configuration
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace mellevan.web.shared.models.PermissionCrmContactGroups
+{
+    [DataContract]
+    public class PermissionCrmContactGroupModel
+    {
+        [DataMember( Order = 1)]
+        public Guid Id { get; set; }
+
+        [DataMember( Order = 2)]
+        public string Name { get; set; }
+
+        [DataMember( Order = 3)]
+        public string Description { get; set; }
+    }
+}

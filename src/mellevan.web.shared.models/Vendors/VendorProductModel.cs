@@ -1,0 +1,15 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace mellevan.web.shared.models.Vendors
+{
+	[DataContract]
+	public class VendorProductModel
+	{
+		[DataMember( Order = 1)]
+		public Guid Id { get; set; }
+
+		[DataMember( Order = 2)]
+		public string Name { get; set; }
+	}
+}
