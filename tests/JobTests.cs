@@ -45,7 +45,7 @@ using Xunit;
 
 namespace mellevan.web.shared.contracts.models.tests;
 
-// One test a job of ../shared/JOBS.md: each contract is written by DataContractSerializer and read back.
+// One test for each group of contracts: each is written by DataContractSerializer and read back.
 public class JobTests
 {
     private static readonly DateTime Start = new DateTime(2026, 11, 2, 8, 30, 0, DateTimeKind.Utc);
